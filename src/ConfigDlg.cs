@@ -104,6 +104,9 @@ namespace TELROFEN
         // called by parent - closing this form
         private void button_Click(object sender, EventArgs e)
         {
+            DateFmt = (GlobalDateFormat)comboDateFormat.SelectedIndex;
+            TimeFmt = (GlobalTimeFormat)comboTime.SelectedIndex;
+            Delimiter = (GlobalDelimiter)comboDelimiter.SelectedIndex;
         }
 
         protected override void Dispose(bool disposing)
@@ -125,6 +128,14 @@ namespace TELROFEN
             this.buttonOK = new System.Windows.Forms.Button();
             this.bsMITEZA = new System.Windows.Forms.BindingSource(this.components);
             this.cb_SyncPCTime = new System.Windows.Forms.CheckBox();
+            this.labelDateTime = new System.Windows.Forms.Label();
+            this.labelFormat = new System.Windows.Forms.Label();
+            this.labelTime = new System.Windows.Forms.Label();
+            this.comboDateFormat = new System.Windows.Forms.ComboBox();
+            this.comboTime = new System.Windows.Forms.ComboBox();
+            this.comboDelimiter = new System.Windows.Forms.ComboBox();
+            this.gB_exFormat = new System.Windows.Forms.GroupBox();
+            this.gB_exFormat.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bsMITEZA)).BeginInit();
             this.SuspendLayout();
             // 
@@ -171,6 +182,69 @@ namespace TELROFEN
             this.cb_SyncPCTime.TabIndex = 7;
             this.cb_SyncPCTime.UseVisualStyleBackColor = true;
             // 
+            // labelDateTime
+            // 
+            this.labelDateTime.AutoSize = true;
+            this.labelDateTime.Location = new System.Drawing.Point(11, 15);
+            this.labelDateTime.Name = "labelDateTime";
+            this.labelDateTime.Size = new System.Drawing.Size(65, 13);
+            this.labelDateTime.TabIndex = 8;
+            this.labelDateTime.Text = "Date / time";
+            // 
+            // labelFormat
+            // 
+            this.labelFormat.AutoSize = true;
+            this.labelFormat.Location = new System.Drawing.Point(29, 42);
+            this.labelFormat.Name = "labelFormat";
+            this.labelFormat.Size = new System.Drawing.Size(39, 13);
+            this.labelFormat.TabIndex = 9;
+            this.labelFormat.Text = "Format";
+            // 
+            // comboDateFormat
+            // 
+            this.comboDateFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboDateFormat.Items.AddRange(Enum.GetNames(typeof(GlobalDateFormat)));
+            this.comboDateFormat.Location = new System.Drawing.Point(120, 39);
+            this.comboDateFormat.Name = "comboDateFormat";
+            this.comboDateFormat.Size = new System.Drawing.Size(150, 21);
+            this.comboDateFormat.TabIndex = 0;
+            // 
+            // labelTime
+            // 
+            this.labelTime.AutoSize = true;
+            this.labelTime.Location = new System.Drawing.Point(29, 72);
+            this.labelTime.Name = "labelTime";
+            this.labelTime.Size = new System.Drawing.Size(30, 13);
+            this.labelTime.TabIndex = 10;
+            this.labelTime.Text = "Time";
+            // 
+            // comboTime
+            // 
+            this.comboTime.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboTime.Location = new System.Drawing.Point(120, 69);
+            this.comboTime.Name = "comboTime";
+            this.comboTime.Size = new System.Drawing.Size(150, 21);
+            this.comboTime.TabIndex = 1;
+            // 
+            // comboDelimiter
+            // 
+            this.comboDelimiter.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboDelimiter.Items.AddRange(Enum.GetNames(typeof(GlobalDelimiter)));
+            this.comboDelimiter.Location = new System.Drawing.Point(18, 22);
+            this.comboDelimiter.Name = "comboDelimiter";
+            this.comboDelimiter.Size = new System.Drawing.Size(150, 21);
+            this.comboDelimiter.TabIndex = 0;
+            // 
+            // gB_exFormat
+            // 
+            this.gB_exFormat.Controls.Add(this.comboDelimiter);
+            this.gB_exFormat.Location = new System.Drawing.Point(11, 140);
+            this.gB_exFormat.Name = "gB_exFormat";
+            this.gB_exFormat.Size = new System.Drawing.Size(386, 60);
+            this.gB_exFormat.TabIndex = 3;
+            this.gB_exFormat.TabStop = false;
+            this.gB_exFormat.Text = "Delimiter";
+            // 
             // ConfigDlg
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -178,6 +252,12 @@ namespace TELROFEN
             this.CausesValidation = false;
             this.ClientSize = new System.Drawing.Size(410, 456);
             this.ControlBox = false;
+            this.Controls.Add(this.gB_exFormat);
+            this.Controls.Add(this.comboTime);
+            this.Controls.Add(this.labelTime);
+            this.Controls.Add(this.comboDateFormat);
+            this.Controls.Add(this.labelFormat);
+            this.Controls.Add(this.labelDateTime);
             this.Controls.Add(this.cb_SyncPCTime);
             this.Controls.Add(this.labelSync);
             this.Controls.Add(this.buttonCancel);
@@ -191,6 +271,7 @@ namespace TELROFEN
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "XXXXXXXXX";
             ((System.ComponentModel.ISupportInitialize)(this.bsMITEZA)).EndInit();
+            this.gB_exFormat.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 

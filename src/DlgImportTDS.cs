@@ -16,9 +16,11 @@ namespace TELROFEN
 
 		public int MaxValue { get; set; }
 
-		public int CurrentValue { get; }
+		public int CurrentValue { get; private set; }
 
 		public bool ImportAbborted { get; set; }
+
+		bool m_bImportFinished;
 
 		public event EventHandler<EventArgs> StartImport;
 
@@ -59,27 +61,35 @@ namespace TELROFEN
 			OnAbortImport();
 		}
 
+		private void btnCancel_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
 		public void SetValueCount(int importedCount)
 		{
+			CurrentValue = importedCount;
 			// Progress can be reported from a worker thread, so control updates are marshalled to
 			// the UI thread with a blocking Invoke.
+			Action<int> d = delegate(int count)
+			{
+				pbImport.Maximum = MaxValue;
+				pbImport.Value = count;
+				lblMaxValue.Text = string.Format("{0}{1}", "/ ", MaxValue.ToString());
+			};
 			if (InvokeRequired)
 			{
-				Action<int> d = delegate(int count)
-				{
-					pbImport.Value = count;
-					lblMaxValue.Text = string.Format("{0}{1}", "/ ", MaxValue.ToString());
-				};
 				Invoke(d, importedCount);
 			}
 			else
 			{
-				pbImport.Value = importedCount;
+				d(importedCount);
 			}
 		}
 
 		public void OnFinishImport()
 		{
+			m_bImportFinished = true;
 			if (this.FinishImport != null)
 			{
 				this.FinishImport(sender: this, e: EventArgs.Empty);
@@ -113,12 +123,13 @@ namespace TELROFEN
 		}
 
 		/// <summary>
-		/// Every close raises AbortImport and sets ImportAbborted, even after a completed import,
-		/// because the cancel path runs unconditionally here.
+		/// A close before OnFinishImport raises AbortImport and sets ImportAbborted; a close after
+		/// the import finished aborts nothing.
 		/// </summary>
 		private void DlgImportTDS_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			btnCancel_Click();
+			if (!m_bImportFinished)
+				btnCancel_Click();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -136,6 +147,8 @@ namespace TELROFEN
 			this.btnCancel = new MITEZA_Button();
 			this.pnlStatus = new Panel();
 			this.pnlButtons = new Panel();
+			this.pbImport = new ProgressBar();
+			this.lblMaxValue = new Label();
 			this.SuspendLayout();
 			this.lblStatus.sLanguageCode = "DlgImportTDS_status";
 			this.lblStatus.Location = new System.Drawing.Point(24, 10);
@@ -149,6 +162,16 @@ namespace TELROFEN
 			this.btnCancel.Size = new System.Drawing.Size(91, 23);
 			this.btnCancel.TabIndex = 2;
 			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Click += this.btnCancel_Click;
+			this.pbImport.Location = new System.Drawing.Point(18, 58);
+			this.pbImport.Name = "pbImport";
+			this.pbImport.Size = new System.Drawing.Size(60, 23);
+			this.pbImport.TabIndex = 1;
+			this.lblMaxValue.Location = new System.Drawing.Point(80, 58);
+			this.lblMaxValue.Name = "lblMaxValue";
+			this.lblMaxValue.Size = new System.Drawing.Size(44, 23);
+			this.lblMaxValue.TabIndex = 5;
+			this.lblMaxValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.pnlStatus.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
 			this.pnlStatus.BackColor = System.Drawing.Color.White;
 			this.pnlStatus.BorderStyle = BorderStyle.FixedSingle;
@@ -166,10 +189,12 @@ namespace TELROFEN
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.AutoValidate = AutoValidate.EnablePreventFocusChange;
 			base.ClientSize = new System.Drawing.Size(232, 94);
-			base.Controls.Add(pnlButtons);
-			base.Controls.Add(pnlStatus);
+			base.Controls.Add(pbImport);
+			base.Controls.Add(lblMaxValue);
 			base.Controls.Add(btnCancel);
 			base.Controls.Add(lblStatus);
+			base.Controls.Add(pnlButtons);
+			base.Controls.Add(pnlStatus);
 			this.MaximumSize = new System.Drawing.Size(500, 180);
 			this.MinimumSize = new System.Drawing.Size(248, 112);
 			base.Name = "DlgImportTDS";

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using MITEZA_GRAPH_CONTROL_001;
@@ -26,6 +28,10 @@ namespace TELROFEN
         /// </summary>
         public volatile List<DataRecord> _values;
         List<DataRecord> _prevalues;
+        /// <summary>
+        /// The session's device web page; nothing sets it yet.
+        /// </summary>
+        public SessionWeb m_pWeb;
 
         #endregion
 
@@ -105,9 +111,8 @@ namespace TELROFEN
             {
                 try
                 {
-                    // With date filtering, records are grouped by the hour and minute of Parent
-                    // only. The date and the seconds are ignored, so readings at 10:15 on two
-                    // different days fall into the same group.
+                    // With date filtering, records are grouped by the date, hour and minute of
+                    // Parent; the seconds are ignored.
                     if (bFilterDates)
                     {
                         List<DataRecord> posDates;
@@ -115,15 +120,14 @@ namespace TELROFEN
                         // owning thread, so this does not block.
                         lock (_values)
                         {
-                            posDates = _values.FindAll(x => x.Parent.Hour == item.Parent.Hour && x.Parent.Minute == item.Parent.Minute);
+                            posDates = _values.FindAll(x => x.Time.Date == item.Time.Date && x.Parent.Hour == item.Parent.Hour && x.Parent.Minute == item.Parent.Minute);
                         }
 
                         if (posDates.Count == 0)
                         {
-                            // A new hour and minute gets the IDS of the last record plus one, not
-                            // the highest IDS in the list. Example: last record IDS 4 gives the
-                            // new record 5; an empty list starts at 0.
-                            item.IDS = _values.Count > 0 ? _values[_values.Count - 1].IDS + 1 : 0;
+                            // A new minute gets the highest IDS in the list plus one; an empty
+                            // list starts at 0.
+                            item.IDS = _values.Count > 0 ? _values.Max(x => x.IDS) + 1 : 0;
                         }
                         if (posDates.Count == 1)
                         {
@@ -181,8 +185,6 @@ namespace TELROFEN
                     doc.XmlResolver = null;
                     doc.Load(filename);
 
-                    // Only the guid, date and name are read back; the value elements that SaveData
-                    // writes under data are ignored, so the reloaded session has no readings.
                     XmlNode session = doc.SelectSingleNode("/xml/session");
                     if (session == null)
                         return false;
@@ -202,6 +204,20 @@ namespace TELROFEN
                     node = session.SelectSingleNode("name");
                     if (node != null)
                         _name = node.InnerText;
+
+                    // each value element under data holds one record: its group, time and fields
+                    foreach (XmlNode value in session.SelectNodes("data/*"))
+                    {
+                        DataRecord rec = new DataRecord(DateTime.Parse(value.Attributes["time"].Value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind));
+                        foreach (XmlAttribute attr in value.Attributes)
+                        {
+                            if (attr.Name == "id")
+                                rec.IDS = int.Parse(attr.Value);
+                            else if (attr.Name != "time")
+                                rec[attr.Name] = attr.Value;
+                        }
+                        _values.Add(rec);
+                    }
 
                     _bChanged = false;
                     _filename = filename;
@@ -241,6 +257,9 @@ namespace TELROFEN
                         // Data
                         writer.WriteStartElement(string.Format("value{0}", y));
                         writer.WriteAttributeString("id", _values[y].IDS.ToString());
+                        writer.WriteAttributeString("time", _values[y].Time.ToString("o"));
+                        foreach (string label in _values[y].Labels)
+                            writer.WriteAttributeString(label, _values[y][label]);
                         writer.WriteEndElement();
                     }
                 }
@@ -328,11 +347,11 @@ namespace TELROFEN
                 sw.WriteLine(strLine);
                 sw.Flush();
 
-                // Rows are looked up by IDS value from 0 to values.Count - 1, not by list
-                // position, so IDS values at or above the record count are never exported, and a
-                // gap in the IDS sequence yields a dash row. Example: three records with IDS 0, 1
-                // and 5 give rows for 0, 1 and a dash row for 2.
-                for (int ids = 0; ids < values.Count; ids++)
+                // Rows are looked up by IDS value from 0 to the highest IDS, so a gap in the IDS
+                // sequence yields a dash row. Example: three records with IDS 0, 1 and 3 give rows
+                // for 0, 1, a dash row for 2 and a row for 3.
+                int maxIds = values.Max(x => x.IDS);
+                for (int ids = 0; ids <= maxIds; ids++)
                 {
                     // Only the first record found with each IDS is written; later records that
                     // share it appear in no row.
@@ -348,6 +367,9 @@ namespace TELROFEN
         static void createLine(string filename, StreamWriter sw, ref List<DataRecord> values, DataRecord recEntry, string delimiter, GlobalDateFormat dtfmt, GlobalTimeFormat tmfmt, bool bSuperscript)
         {
 
+            // .txt rows use double tabs, as the header does
+            if (!filename.EndsWith(".csv"))
+                delimiter = "\t\t";
             string strDate = (recEntry != null) ? recEntry.Parent.ToString(dtfmt, GlobalDateSeparator.Dot) : "-";
             string strTime = (recEntry != null) ? recEntry.Parent.ToString(tmfmt, true) : "-";
             string strTimeDif = "-";
@@ -415,11 +437,7 @@ namespace TELROFEN
                     if (values.FindAll(x => x.IDS == recEntry.IDS).Count == 1)
                         strTimeDif = "0:0:0";
                 }
-                // Data rows begin with the file name before the date. The header has no matching
-                // column, so every data column sits one place to the right of its title. This
-                // branch always uses the delimiter, even for .txt files, while the header and the
-                // dash rows of .txt files use double tabs.
-                string strLine = filename + delimiter + strDate + delimiter + strTime + delimiter + strTimeDif + delimiter + strFlow + // IDS
+                string strLine = strDate + delimiter + strTime + delimiter + strTimeDif + delimiter + strFlow + // IDS
                      delimiter + strVelocity + // MPS 
                  delimiter + strFlowrate + delimiter + strMeasdist + // Measured Distance
                  delimiter + strLvlValue + // Level Value
@@ -443,7 +461,7 @@ namespace TELROFEN
             {
                 string strLine;
                 if (filename.EndsWith(".csv") == true)
-                    strLine = filename + delimiter + strDate + delimiter + strTime + delimiter + strTimeDif + delimiter + strFlow + // IDS
+                    strLine = strDate + delimiter + strTime + delimiter + strTimeDif + delimiter + strFlow + // IDS
                        delimiter + strVelocity + // MPS 
                    delimiter + strFlowrate + delimiter + strMeasdist + // Measured Distance
                    delimiter + strLvlValue + // Level Value
@@ -462,7 +480,7 @@ namespace TELROFEN
                    delimiter + strIPressure_A; // A Pressure
 
                 else
-                    strLine = filename + "\t\t" + strDate + "\t\t" + strTime + "\t\t" + strTimeDif + "\t\t" + strFlow + // IDS
+                    strLine = strDate + "\t\t" + strTime + "\t\t" + strTimeDif + "\t\t" + strFlow + // IDS
                        "\t\t" + strVelocity + // MPS 
                    "\t\t" + strFlowrate + "\t\t" + strMeasdist + // Measured Distance
                    "\t\t" + strLvlValue + // Level Value
@@ -512,5 +530,13 @@ namespace TELROFEN
             return String.Compare(obj2.Name, obj1.Name);
         }
         #endregion
+    }
+
+    /// <summary>
+    /// The device web page of a session.
+    /// </summary>
+    public class SessionWeb
+    {
+        public string Link { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 
 using System.Data;
@@ -16,6 +17,7 @@ using TELROFEN.Communication;
 using TELROFEN.Communication.DeviceTDS;
 
 using MITEZA_MAINFORM_MANUAL_002;
+using MITEZA_GLOBALS_001;
 
 namespace TELROFEN
 {
@@ -23,6 +25,25 @@ namespace TELROFEN
     {
         // the member of the main form to access the session
         public Session Session { get; set; }
+
+        // read by the export: while set, the totalizer and averaging columns stay empty
+        public bool jumper;
+
+        // the TDS-100 on its serial port
+        internal DeviceTDS device;
+
+        // the sessions listed in listBoxDataman
+        List<Session> m_sessions = new List<Session>();
+
+        public fmMain()
+        {
+            InitializeComponent();
+            device = new DeviceTDS();
+            GlobalsAccess.FrmCurrent = this;
+            // start with one new empty session
+            Session = new Session();
+            AddSession(Session);
+        }
 
         public override void OpenManual()
         {
@@ -129,10 +150,67 @@ namespace TELROFEN
 
         public bool AddSession(Session sess)
         {
-
-
-            // Always reports success without storing the session.
+            m_sessions.Add(sess);
+            creatingListBoxDataman();
             return true;
+        }
+
+        // rebuilds the list of sessions
+        private void creatingListBoxDataman()
+        {
+            listBoxDataman.Items.Clear();
+            listBoxDataman.Items.AddRange(m_sessions.ToArray());
+        }
+
+        // one column per grid column, in the current language
+        private void setLanguageListView()
+        {
+            listViewSession.Columns.Clear();
+            foreach (GlobalGridColumns col in Enum.GetValues(typeof(GlobalGridColumns)))
+            {
+                listViewSession.Columns.Add(col.ToString(), getLocalResourceString(col.ToString(), Name), 90);
+            }
+        }
+
+        // the session is shown as data table
+        private void setView()
+        {
+            listViewSession.View = View.Details;
+        }
+
+        // fills the data table with the readings of the current session
+        private void showRecords()
+        {
+            listViewSession.BeginUpdate();
+            listViewSession.Items.Clear();
+            foreach (ISessionValue value in Session.GetValues())
+            {
+                DataRecord rec = (DataRecord)value;
+                ListViewItem item = new ListViewItem(rec.Parent.ToString(GlobalDateFormat.DayMonthYear, GlobalDateSeparator.Dot));
+                item.SubItems.Add(rec.Parent.ToString(GlobalTimeFormat.Hours24, true));
+                for (GlobalGridColumns col = GlobalGridColumns.COL_FLOW; col <= GlobalGridColumns.COL_JUNK; col++)
+                {
+                    item.SubItems.Add(rec[col.ToString()]);
+                }
+                listViewSession.Items.Add(item);
+            }
+            listViewSession.EndUpdate();
+        }
+
+        // selects the session, the current one when sess is null, and shows its readings
+        private void showSessions(ref Session sess)
+        {
+            if (sess == null)
+                sess = Session;
+            listBoxDataman.SelectedItem = sess;
+            Session = sess;
+            showRecords();
+        }
+
+        // first connection is essential: loading records is enabled only when it succeeds
+        private void buttonConnectionTest_Click(object sender, EventArgs e)
+        {
+            setDefaultButton(buttonLoadRecords, device.testConnection());
         }
 
         private void lswDataman_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)

@@ -1,0 +1,9 @@
+namespace TELROFEN.Communication
+{
+    /// <summary>
+    /// One reading of a session.
+    /// </summary>
+    public interface ISessionValue
+    {
+    }
+}
