@@ -176,9 +176,9 @@ namespace TELROFEN
             {
                 try
                 {
-                    // The list is cleared before the file is read. If loading fails, the session
-                    // is left empty and the old readings are gone.
-                    _values.Clear();
+                    // The readings replace the old ones only once the whole file has been read, so
+                    // a failed load keeps the session's readings.
+                    List<DataRecord> values = new List<DataRecord>();
                     XmlDocument doc = new XmlDocument();
                     // With no resolver, external entities and DTDs referenced by the file are not
                     // fetched.
@@ -216,8 +216,10 @@ namespace TELROFEN
                             else if (attr.Name != "time")
                                 rec[attr.Name] = attr.Value;
                         }
-                        _values.Add(rec);
+                        values.Add(rec);
                     }
+                    _values.Clear();
+                    _values.AddRange(values);
 
                     _bChanged = false;
                     _filename = filename;
@@ -236,39 +238,39 @@ namespace TELROFEN
             {
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = true;
-                // The writer is not in a using block. If any write throws, the file stays open
-                // until the writer is collected.
-                XmlWriter writer = XmlWriter.Create(filename, settings);
-
-                // The long date and time formats follow the current culture and drop fractions of
-                // a second, so a file saved under one culture may not parse under another.
-                string strdt = string.Format("{0} {1}", _dt.ToLongDateString(), _dt.ToLongTimeString());
-                writer.WriteStartDocument(true);
-                writer.WriteStartElement("xml");                  // <xml>
-                writer.WriteStartElement("session");               //    <session>
-                writer.WriteElementString("guid", _guid);       //       <guid>'guid'</guid>     
-                writer.WriteElementString("date", strdt);    //       <date>'date'</date>
-                writer.WriteElementString("name", _name);    //       <name>'name'</name>
-                writer.WriteStartElement("data");            //        <data>
-                lock (_values)
+                // The using block closes the file also when a write throws.
+                using (XmlWriter writer = XmlWriter.Create(filename, settings))
                 {
-                    for (int y = 0; y < _values.Count; y++)
+                    // The long date and time formats follow the current culture and drop fractions
+                    // of a second, so a file saved under one culture may not parse under another.
+                    string strdt = string.Format("{0} {1}", _dt.ToLongDateString(), _dt.ToLongTimeString());
+                    writer.WriteStartDocument(true);
+                    writer.WriteStartElement("xml");                  // <xml>
+                    writer.WriteStartElement("session");               //    <session>
+                    writer.WriteElementString("guid", _guid);       //       <guid>'guid'</guid>     
+                    writer.WriteElementString("date", strdt);    //       <date>'date'</date>
+                    writer.WriteElementString("name", _name);    //       <name>'name'</name>
+                    writer.WriteStartElement("data");            //        <data>
+                    lock (_values)
                     {
-                        // Data
-                        writer.WriteStartElement(string.Format("value{0}", y));
-                        writer.WriteAttributeString("id", _values[y].IDS.ToString());
-                        writer.WriteAttributeString("time", _values[y].Time.ToString("o"));
-                        foreach (string label in _values[y].Labels)
-                            writer.WriteAttributeString(label, _values[y][label]);
-                        writer.WriteEndElement();
+                        for (int y = 0; y < _values.Count; y++)
+                        {
+                            // Data
+                            writer.WriteStartElement(string.Format("value{0}", y));
+                            writer.WriteAttributeString("id", _values[y].IDS.ToString());
+                            writer.WriteAttributeString("time", _values[y].Time.ToString("o"));
+                            foreach (string label in _values[y].Labels)
+                                writer.WriteAttributeString(label, _values[y][label]);
+                            writer.WriteEndElement();
+                        }
                     }
+                    // Finish and Close the file
+                    writer.WriteEndElement(); // data
+                    writer.WriteEndElement(); // session
+                    writer.WriteEndElement(); // xml
+                    writer.WriteEndDocument();
+                    writer.Close();
                 }
-                // Finish and Close the file
-                writer.WriteEndElement(); // data
-                writer.WriteEndElement(); // session
-                writer.WriteEndElement(); // xml
-                writer.WriteEndDocument();
-                writer.Close();
                 // The changed flag and file name are updated only after the file has been closed
                 // without error.
                 _bChanged = false;
