@@ -262,7 +262,6 @@ namespace TELROFEN
 
         public static void sendMessage(uint msg)
         {
-            UInt32 message = msg;
             Message win_msg = new Message();
             // The handle is set to 0xFFFF rather than a real window, with both parameters zero, so
             // only the message id carries information.
@@ -271,7 +270,7 @@ namespace TELROFEN
             win_msg.WParam = IntPtr.Zero;
             // The unchecked cast keeps message ids above int.MaxValue from throwing; the bit
             // pattern is passed on unchanged as a negative int.
-            win_msg.Msg = unchecked((int)message);
+            win_msg.Msg = unchecked((int)msg);
             MessageManager.sendMessage(win_msg);
         }
 
